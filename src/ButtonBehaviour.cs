@@ -18,9 +18,9 @@ public class ButtonBehaviour : MonoBehaviour
     public void PlayPoof()
     {
         // False keeps the prefab's local position relative to the button.
-        GameObject screenShakeParent = (GameObject)Instantiate(poofPrefab, transform, false);
+        GameObject poof = Instantiate(poofPrefab, transform, false);
         // Each call's instance is removed after two seconds.
-        Destroy(screenShakeParent, 2f);
+        Destroy(poof, 2f);
     }
 
     public void PlayGrow()

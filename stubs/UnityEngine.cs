@@ -15,7 +15,7 @@ public class Object
 {
     public string name;
 
-    public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace)
+    public static GameObject Instantiate(GameObject original, Transform parent, bool instantiateInWorldSpace)
     {
         Console.WriteLine($"{original.name} made under {parent.name}");
         return new GameObject(original.name);
