@@ -14,7 +14,7 @@ public class Welcome : MonoBehaviour
     [SerializeField]
     private Animator hudAnimator; //reference to hud animator
     [SerializeField]
-    private Animator[] instructionAnimations; //&amp; instruction animators
+    private Animator[] instructionAnimations; //& instruction animators
     [SerializeField]
     private AudioClip rumbleClip; //'welcome rumble' clip
     [SerializeField]
