@@ -61,8 +61,7 @@ public class Welcome : MonoBehaviour
     {
         // Any reachability other than NotReachable counts as online; offline skips sign-in
         // entirely.
-        isConnectedToGoogleServices = (Application.internetReachability == NetworkReachability.NotReachable)
-            ? false : true;
+        isConnectedToGoogleServices = Application.internetReachability != NetworkReachability.NotReachable;
 
         if (isConnectedToGoogleServices)
         {
