@@ -6,7 +6,7 @@ using UnityEngine.SceneManagement;
 /// <summary>
 /// Controls the welcome scene.
 /// <para>
-/// It also manages logging-in to Google <see cref="https://play.google.com"/> services.
+/// It also manages logging-in to Google <see href="https://play.google.com"/> services.
 /// </para>
 /// </summary>
 public class Welcome : MonoBehaviour
@@ -51,9 +51,9 @@ public class Welcome : MonoBehaviour
     /// <summary>
     /// Attempts to login anonymously to Google Play Games services, if available.
     /// <para>
-    /// Google Play Games <see cref="https://github.com/playgameservices/play-games-plugin-for-unity"/>
+    /// Google Play Games <see href="https://github.com/playgameservices/play-games-plugin-for-unity"/>
     /// is a powerful library that we're still getting to grips with. It provides a number
-    /// social, community and game-related services from <see cref="play.google.com"/> via a
+    /// social, community and game-related services from <see href="play.google.com"/> via a
     /// free account.
     /// </para>
     /// </summary>
